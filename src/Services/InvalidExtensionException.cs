@@ -11,9 +11,9 @@ namespace ZalroNo.Services
         /// Constructor.
         /// </summary>
         /// <param name="filePath">File Path.</param>
-        /// <param name="errorMessage">Error Message.</param>
-        public InvalidExtensionException(string filePath, string errorMessage)
-            : base(filePath, errorMessage)
+        /// <param name="err">Error Message.</param>
+        public InvalidExtensionException(string filePath, string err)
+            : base(filePath, err)
         {
         }
     }

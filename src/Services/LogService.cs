@@ -27,11 +27,9 @@ namespace ZalroNo.Services
 
         private static void SaveToLog(IEnumerable<LogMessage> logs, out string filename)
         {
-            // Uses a 12-hour hh pattern with no AM/PM, so a morning and an evening run at the same
-            // clock time produce the same name and the later overwrites the earlier.
             filename = Path.Combine(
                 Application.UserAppDataPath,
-                string.Format("{0:yyyy-MM-dd-hh-mm-ss}-Log.txt", DateTime.Now));
+                string.Format("{0:yyyy-MM-dd-HH-mm-ss}-Log.txt", DateTime.Now));
 
             using (var sr = new StreamWriter(filename))
             {

@@ -1,0 +1,10 @@
+namespace ZalroNo.Common.Enums
+{
+    public enum LogType
+    {
+        Info,
+        Success,
+        Warning,
+        Fail
+    }
+}

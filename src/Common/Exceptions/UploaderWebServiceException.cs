@@ -1,0 +1,10 @@
+namespace ZalroNo.Common.Exceptions
+{
+    public class UploaderWebServiceException : BaseDocumentUploadException
+    {
+        public UploaderWebServiceException(string filePath, string err)
+            : base(filePath, err)
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZalroNo.Services
+{
+    public class OptionItem
+    {
+        public string Text { get; set; }
+
+        public string Value { get; set; }
+    }
+}
