@@ -106,7 +106,7 @@ namespace ZalroNo.Services
                 }
             }
 
-            var response = request.GetResponse() as HttpWebResponse;
+            using var response = request.GetResponse() as HttpWebResponse;
             if (response == null)
             {
                 throw new InvalidOperationException("Error getting response from server.");
