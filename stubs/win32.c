@@ -1,6 +1,7 @@
 /* Stand-in for the Win32 calls of the Uploader under Mono, where Gdi32.dll and user32.dll do not
    exist. Built twice, as libGdi32.so and libuser32.so. The rounded region is made for real with
-   libgdiplus, whose GpRegion* Mono's Region.FromHrgn clones; dragging the window is not done. */
+   libgdiplus, whose GpRegion* Mono's Region.FromHrgn clones and DeleteObject then frees; dragging the
+   window is not done. */
 typedef void GpPath;
 typedef void GpRegion;
 
@@ -9,6 +10,7 @@ int GdipAddPathArc(GpPath *path, float x, float y, float width, float height, fl
 int GdipClosePathFigure(GpPath *path);
 int GdipCreateRegionPath(GpPath *path, GpRegion **region);
 int GdipDeletePath(GpPath *path);
+int GdipDeleteRegion(GpRegion *region);
 
 GpRegion *CreateRoundRectRgn(int left, int top, int right, int bottom, int ellipseWidth, int ellipseHeight)
 {
@@ -25,6 +27,11 @@ GpRegion *CreateRoundRectRgn(int left, int top, int right, int bottom, int ellip
     GdipCreateRegionPath(path, &region);
     GdipDeletePath(path);
     return region;
+}
+
+int DeleteObject(void *handle)
+{
+    return GdipDeleteRegion(handle) == 0;
 }
 
 int ReleaseCapture(void)

@@ -43,9 +43,8 @@ namespace ZalroNo.Services
         }
 
         /// <summary>
-        /// Throws InvalidOperationException if a batch is still running. The worker starts inside
-        /// the lock, so ignored-file warnings are appended after it may already have logged its
-        /// first lines.
+        /// Throws InvalidOperationException if a batch is still running. The ignored-file warnings
+        /// are logged before the worker starts, so they never race its own log lines.
         /// </summary>
         public void UploadFiles(List<ClaimFile> files, List<ClaimFile> ignoredFolders)
         {
@@ -71,12 +70,7 @@ namespace ZalroNo.Services
 
                 _currentFileIndex = 0;
 
-                _workerTask = Task.Factory.StartNew(ThreadFunction);
-            }
-
-            if (ignoredFolders.Any())
-            {
-                lock (_lock)
+                if (ignoredFolders.Any())
                 {
                     BatchLogs.Add(new LogMessage(LogType.Warning, "The following files(s) were ignored:"));
                     foreach (ClaimFile file in ignoredFolders)
@@ -84,6 +78,8 @@ namespace ZalroNo.Services
                         BatchLogs.Add(new LogMessage(LogType.Fail, file.Path + ", " + file.LogMessage));
                     }
                 }
+
+                _workerTask = Task.Factory.StartNew(ThreadFunction);
             }
 
             
