@@ -15,7 +15,7 @@ namespace ZalroNo
 
             // These single instances are shared by every page.
             var attachService = new AttachmentService() { WebService = webService };
-            var uploaderService = new UserSettingsService(webService);
+            var userSettingsService = new UserSettingsService(webService);
 
             // The pages are created here, so the services can only be handed to them after this
             // call.
@@ -27,11 +27,11 @@ namespace ZalroNo
 
             _simpleModePage.WebService = _webService;
             _simpleModePage.AttachmentService = attachService;
-            _simpleModePage.UserSettingsService = uploaderService;
-            _userSettings.UserSettingsService = uploaderService;
+            _simpleModePage.UserSettingsService = userSettingsService;
+            _userSettings.UserSettingsService = userSettingsService;
 
             _batchModePage.AttachmentService = attachService;
-            _batchModePage.UserSettingsService = uploaderService;
+            _batchModePage.UserSettingsService = userSettingsService;
 
 
             _uploadFolderInstructionsPage.SelectFolderButtonClicked += UploadFolderInstructionsPageOnSelectFolderButtonClicked;
