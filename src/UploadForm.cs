@@ -108,14 +108,14 @@ namespace ZalroNo
 
         private void SetViewMode(ViewMode mode)
         {
-            var defaultView = Color.FromArgb(159, 167, 192);
-            var selected = Color.White;
+            var selected = Color.FromArgb(159, 167, 192);
+            var unselected = Color.White;
 
             // The active mode's button gets the grey-blue color and the rest are white.
             // Instructions and Batch share one button.
-            _batchModeButton.BackColor = mode == ViewMode.Batch || mode==ViewMode.Instructions ? defaultView : selected;
-            _simpleModeButton.BackColor = mode == ViewMode.Simple ? defaultView : selected;
-            _userSettingsModeButton.BackColor = mode == ViewMode.UserSettings ? defaultView : selected;
+            _batchModeButton.BackColor = mode == ViewMode.Batch || mode==ViewMode.Instructions ? selected : unselected;
+            _simpleModeButton.BackColor = mode == ViewMode.Simple ? selected : unselected;
+            _userSettingsModeButton.BackColor = mode == ViewMode.UserSettings ? selected : unselected;
 
             // Each mode shows exactly one page.
             _simpleModePage.Visible = mode == ViewMode.Simple;
