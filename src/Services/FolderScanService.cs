@@ -39,11 +39,11 @@ namespace ZalroNo.Services
 
             // The lazy enumeration runs here, so access failures are added to ProblemFiles during
             // this copy.
-            var arr = new List<string>(GetFilesList(RootFolder));
+            var paths = new List<string>(GetFilesList(RootFolder));
             // Paths are sorted first so files with the same identifier keep path order after the
             // stable OrderBy below.
-            arr.Sort();
-            foreach(var path in arr)
+            paths.Sort();
+            foreach(var path in paths)
             {
                 string incidentIdentifier = GetIncidentIdentifierFromPathName(path);
 
