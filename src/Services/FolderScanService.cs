@@ -62,7 +62,7 @@ namespace ZalroNo.Services
                 FileCount++;
                 Files.Add(new ClaimFile
                 {
-                    FileName = Path.GetFileName(@path),
+                    FileName = Path.GetFileName(path),
                     SearchId = incidentIdentifier,
                     Path = path,                   
                     SearchBy = _userSettingsService.SelectedIdFieldName,               
