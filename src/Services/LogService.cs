@@ -31,14 +31,14 @@ namespace ZalroNo.Services
                 Application.UserAppDataPath,
                 string.Format("{0:yyyy-MM-dd-HH-mm-ss}-Log.txt", DateTime.Now));
 
-            using (var sr = new StreamWriter(filename))
+            using (var writer = new StreamWriter(filename))
             {
                 foreach (LogMessage log in logs)
                 {
                     // Success entries are left out, so the file lists only info, warnings and
                     // failures.
                     if (log.LogType != LogType.Success)
-                        sr.WriteLine(log.ToString());
+                        writer.WriteLine(log.ToString());
                 }
             }
         }
