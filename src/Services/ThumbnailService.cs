@@ -98,7 +98,7 @@ namespace ZalroNo.Services
             Size fullSize, 
             int width)
         {
-            float percentage = (float)width / (float)fullSize.Width;
+            float percentage = (float)width / fullSize.Width;
             // Example: 4000x3000 fitted to width 400 gives scale 0.1 and 400x300; heights are
             // truncated.
             return new Size(width, (int)(fullSize.Height * percentage));
@@ -108,7 +108,7 @@ namespace ZalroNo.Services
             Size fullSize, 
             int height)
         {
-            float percentage = (float)height / (float)fullSize.Height;
+            float percentage = (float)height / fullSize.Height;
             return new Size((int)(fullSize.Width * percentage), height);
         }
 
@@ -116,8 +116,8 @@ namespace ZalroNo.Services
             Size fullSize, 
             Size maxSize)
         {
-            var widthPercentage = (float)maxSize.Width / (float)fullSize.Width;
-            var heightPercentage = (float)maxSize.Height / (float)fullSize.Height;
+            var widthPercentage = (float)maxSize.Width / fullSize.Width;
+            var heightPercentage = (float)maxSize.Height / fullSize.Height;
             // The smaller scale keeps both sides within bounds, e.g. 4000x3000 into 400x400 gives
             // 400x300.
             var percentage = Math.Min(widthPercentage, heightPercentage);
