@@ -46,7 +46,7 @@ namespace ZalroNo.Services
         /// Throws InvalidOperationException if a batch is still running. The ignored-file warnings
         /// are logged before the worker starts, so they never race its own log lines.
         /// </summary>
-        public void UploadFiles(List<ClaimFile> files, List<ClaimFile> ignoredFolders)
+        public void UploadFiles(List<ClaimFile> files, List<ClaimFile> ignoredFiles)
         {
 
            
@@ -70,10 +70,10 @@ namespace ZalroNo.Services
 
                 _currentFileIndex = 0;
 
-                if (ignoredFolders.Any())
+                if (ignoredFiles.Any())
                 {
                     BatchLogs.Add(new LogMessage(LogType.Warning, "The following files(s) were ignored:"));
-                    foreach (ClaimFile file in ignoredFolders)
+                    foreach (ClaimFile file in ignoredFiles)
                     {
                         BatchLogs.Add(new LogMessage(LogType.Fail, file.Path + ", " + file.LogMessage));
                     }
